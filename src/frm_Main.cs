@@ -19,8 +19,8 @@ namespace ExifView
             public string exifDescription;
         }
 
-        private string version;
-        private string date;
+        private string version = "1.0";
+        private string date = "01.08.2026";
         private string googleMapsNorth;
         private string googleMapsEast;
         private SingleExifData singleExifData;
@@ -29,7 +29,7 @@ namespace ExifView
 
         public string Version
         {
-            get { return ""; }
+            get { return version; }
             set { version = value; }
         }
 
@@ -37,7 +37,7 @@ namespace ExifView
 
         public string Date
         {
-            get { return ""; }
+            get { return date; }
             set { date = value; }
         }
 
