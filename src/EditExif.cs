@@ -37,7 +37,7 @@ namespace ExifView
 			//find the APP1 "Exif" segment
 			int segment = 2;
 			while (!(jpeg[segment + 1] == 0xE1 && Encoding.ASCII.GetString(jpeg.GetRange(segment + 4, 4).ToArray()) == "Exif")) {
-				segment += 2 + (jpeg[segment + 2] << 8 | jpeg[segment + 3]);
+				segment = SegmentEnd(jpeg, segment);
 			}
 			int tiff = segment + 10;
 
@@ -58,7 +58,7 @@ namespace ExifView
 				Write(jpeg, valueOffset, bytes);
 			} else {
 				//append the value at the end of the exif data, on a word boundary
-				int segmentEnd = segment + 2 + (jpeg[segment + 2] << 8 | jpeg[segment + 3]);
+				int segmentEnd = SegmentEnd(jpeg, segment);
 				int pad = (segmentEnd - tiff) % 2;
 				jpeg.InsertRange(segmentEnd, new byte[pad].Concat(bytes));
 				Write(jpeg, entry + 8, BitConverter.GetBytes(segmentEnd + pad - tiff));
@@ -133,6 +133,14 @@ namespace ExifView
 				}
 			}
 			return bytes.ToArray();
+		}
+
+		/// <summary>
+		/// Gets the position after the JPEG segment: its marker, then its length in big-endian order.
+		/// </summary>
+		private static int SegmentEnd(List<byte> jpeg, int segment)
+		{
+			return segment + 2 + (jpeg[segment + 2] << 8 | jpeg[segment + 3]);
 		}
 
 		private static int ReadUInt16(List<byte> jpeg, int position)
