@@ -29,6 +29,7 @@ namespace ExifView
 			frm_Main frm_Main = new frm_Main();
 			string info = textFilePath.Substring(0, (textFilePath.Length - 4));
 			string temp = "                              ExifView Logfile" + "\n" + " Version:    " + frm_Main.Version + "\n" + "=================================" + "\n";
+			frm_Main.Dispose();
 			string ending = "=================================" + "\n" + "- Textdatei " + info + " -" + "\n" + " Erstellung: " + DateTime.Now + "\n";
 			property = temp + property + ending;
 		}

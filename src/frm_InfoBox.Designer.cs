@@ -186,6 +186,7 @@ namespace ExifView
 			// Fügen Sie Initialisierungen nach dem InitializeComponent()-Aufruf hinzu.
 			lbl_Date.Text = frm_Main.Date;
 			lbl_Version.Text = frm_Main.Version;
+			frm_Main.Dispose();
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)

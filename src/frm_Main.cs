@@ -117,7 +117,8 @@ namespace ExifView
 
             imageInfos = new EXIFextractor(CurrImageFileTemp);
 
-            picBox_Picture.Image = System.Drawing.Image.FromFile(ImagePath);
+            picBox_Picture.Image?.Dispose();
+            picBox_Picture.Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
             txtPath.Text = imagePath;
 
             SetPictureData();

@@ -143,7 +143,7 @@ namespace ExifView
 
 		private void cmdUpdate_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example/products/exifview/ExifView-Setup-de.exe");
+			System.Diagnostics.Process.Start("https://www.vendor.example/products/exifview/ExifView-Setup-de.exe");
 		}
 
 		private void SetProgressbar()
@@ -168,7 +168,7 @@ namespace ExifView
 					if (webVersion == "") {
 						lblUpdate.Text = null;
 						cmdUpdate.Visible = false;
-					} else if (Convert.ToDecimal(webVersion) > Convert.ToDecimal(currentVersion)) {
+					} else if (Convert.ToDecimal(webVersion, System.Globalization.CultureInfo.InvariantCulture) > Convert.ToDecimal(currentVersion, System.Globalization.CultureInfo.InvariantCulture)) {
 						lblUpdate.Text = "Neue Version " + webVersion + " vorhanden." + currentVersion;
 						cmdUpdate.Visible = true;
 					} else {
