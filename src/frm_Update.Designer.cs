@@ -135,7 +135,7 @@ namespace ExifView
 
 		private void cmdCheck_Click(object sender, System.EventArgs e)
 		{
-			bool useProxy = checkBoxProxy.Checked ? useProxy = true : useProxy = false;
+			bool useProxy = checkBoxProxy.Checked;
 			Update update = new Update();
 			versionWebResult = update.GetWebVersionNumber(useProxy);
 			CompareVersions();
@@ -161,8 +161,7 @@ namespace ExifView
 		{
 			try {
 				string currentVersion = hauptformular.Version;
-				string webVersion = "63.";
-				webVersion = versionWebResult;
+				string webVersion = versionWebResult;
 				SetProgressbar();
 				if (progressBar.Maximum == 100) {
 					if (webVersion == "") {
