@@ -145,7 +145,7 @@ namespace ExifView
                 singleExifData.exifValue = exifArray[eId];
                 singleExifData.exifDescription = exifArray[eId - 1];
 
-                lvi = listExif.Items.Add(singleExifData.exifDescription.ToString());
+                lvi = listExif.Items.Add(singleExifData.exifDescription);
                 lvi.SubItems.Add(singleExifData.exifValue);
 
                 if (singleExifData.exifDescription.Contains("GPS Latitude"))
@@ -171,10 +171,7 @@ namespace ExifView
         /// <returns>A array with the entire exif informations</returns>
         private string[] GetExifDataArray()
         {
-            String exifData = imageInfos.Data;
-            String[] exifDataArray = exifData.Split('|');
-
-            return exifDataArray;
+            return imageInfos.Data.Split('|');
         }
         #endregion
 
@@ -242,7 +239,6 @@ namespace ExifView
         /// <param name="e"></param>
         private void listExif_ItemActivate(object sender, EventArgs e)
         {
-            string newValue = "";
             int listArrayNumber = listExif.SelectedIndices[0];
             string[] exifArray = GetExifDataArray();
 
@@ -255,7 +251,7 @@ namespace ExifView
             frm_EditExif editForm = new frm_EditExif();
             editForm.SetTextfieldValue(singleExifData.exifValue);
             editForm.ShowDialog();
-            newValue = editForm.GetValue();
+            string newValue = editForm.GetValue();
 
             this.EditExif(newValue);
         }
