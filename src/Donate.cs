@@ -26,7 +26,7 @@ namespace ExifView
 		/// <summary>
 		/// Shows the hand cursor over the links.
 		/// </summary>
-		public void GetMouseCursor()
+		public void SetMouseCursor()
 		{
 			Cursor.Current = Cursors.Hand;
 		}
@@ -34,7 +34,7 @@ namespace ExifView
 		/// <summary>
 		/// Gets the tooltip text of the donate pictures.
 		/// </summary>
-		public string SetDonateString()
+		public string GetDonateString()
 		{
 			return "Spenden via PayPal";
 		}

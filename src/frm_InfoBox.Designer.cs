@@ -201,13 +201,13 @@ namespace ExifView
 
 		private void pb_PayPal_MouseHover(object sender, EventArgs e)
 		{
-			donate.GetMouseCursor();
-			this.tt_InfoBox.SetToolTip(this.pb_PayPal, donate.SetDonateString());
+			donate.SetMouseCursor();
+			this.tt_InfoBox.SetToolTip(this.pb_PayPal, donate.GetDonateString());
 		}
 
 		private void pb_PayPal_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			donate.GetMouseCursor();
+			donate.SetMouseCursor();
 		}
 
 
@@ -219,13 +219,13 @@ namespace ExifView
 
 		private void pb_daldario_MouseHover(object sender, EventArgs e)
 		{
-			donate.GetMouseCursor();
-			this.GetToolTipText();
+			donate.SetMouseCursor();
+			this.SetToolTipText();
 		}
 
 		private void pb_daldario_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			donate.GetMouseCursor();
+			donate.SetMouseCursor();
 		}
 
 
@@ -237,18 +237,18 @@ namespace ExifView
 
 		private void link_PB_MouseHover(object sender, EventArgs e)
 		{
-			donate.GetMouseCursor();
-			this.GetToolTipText();
+			donate.SetMouseCursor();
+			this.SetToolTipText();
 		}
 
 		private void link_PB_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			donate.GetMouseCursor();
+			donate.SetMouseCursor();
 		}
 
 
 
-		private void GetToolTipText()
+		private void SetToolTipText()
 		{
 			this.tt_InfoBox.SetToolTip(this.pb_daldario, "http://www.vendor.example/");
 			this.tt_InfoBox.SetToolTip(this.link_PB, "http://www.vendor.example/");

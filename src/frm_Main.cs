@@ -391,8 +391,8 @@ namespace ExifView
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void picboxMainFrameDonate_MouseHover(object sender, EventArgs e)
         {
-            donate.GetMouseCursor();
-            tt_Main.SetToolTip(picboxMainFrameDonate, donate.SetDonateString());
+            donate.SetMouseCursor();
+            tt_Main.SetToolTip(picboxMainFrameDonate, donate.GetDonateString());
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace ExifView
         /// <param name="e">The <see cref="MouseEventArgs"/> instance containing the event data.</param>
         private void picboxMainFrameDonate_MouseMove(object sender, MouseEventArgs e)
         {
-            donate.GetMouseCursor();
+            donate.SetMouseCursor();
         }
         #endregion
     }
