@@ -79,7 +79,7 @@ namespace ExifView
 			//Label2
 			//
 			this.Label2.AutoSize = true;
-			this.Label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+			this.Label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label2.Location = new System.Drawing.Point(9, 77);
 			this.Label2.Name = "Label2";
 			this.Label2.Size = new System.Drawing.Size(69, 20);
